@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Xamarin.Essentials;
+
+using TormeNia.Models;
+using TormeNia.Services;
+using TormeNia.ViewModels;
+using TormeNia.Views;
+
+using Image = Xamarin.Forms.Image;
+
+namespace TormeNia.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CHSInformation_ContactsView : ContentPage
+    {
+        public CHSInformation_ContactsView()
+        {
+            InitializeComponent();
+        }
+
+        private async void mnuGo_Clicked(object sender, EventArgs e)
+        {
+
+
+            // Reads the list's current selection rather than the menu item's CommandParameter;
+            // when nothing is selected, the handler does nothing.
+            clsCHSInformation oSelectedItemTemp = lstvwclsCHSInformationContacts.SelectedItem as clsCHSInformation;
+            if (oSelectedItemTemp != null)
+            {
+                // A blank or whitespace-only address opens no composer.
+                if (oSelectedItemTemp.infLink.Trim() != "")
+                {
+                    // Line breaks are stripped so the address is a single line; the subject is
+                    // fixed and the body empty.
+                    var message = new EmailMessage
+                    {
+                        Subject = "TormeNia",
+                        Body = "",
+                        To = new List<string> { oSelectedItemTemp.infLink.Replace("\n", "").Replace("\r", "").Trim() }
+                    };
+                    await Email.ComposeAsync(message);
+                }
+            }
+
+        }
+
+    }
+
+}
