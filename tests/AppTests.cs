@@ -46,6 +46,9 @@ namespace TormeNia.Tests
             var items = await RowsAsync<clsCHSPaymentItems>(app, 3);
             Assert.Equal(new[] { "Band T-Shirt", "Band Fees", "Spring Trip Deposit" }, items.Select(item => item.piName));
             Assert.Equal(75.0, items[1].piAmount);
+            // The T-Shirt's first question is required and has an option list; the fees have none.
+            Assert.True(items[0].piQuestion01Required);
+            Assert.False(items[1].piQuestion01Required);
         }
 
         [Fact]

@@ -6,7 +6,7 @@ namespace TormeNia.ViewModels
 {
     public class CHSCalanderViewModel : BaseViewModel
     {
-        ObservableCollection<clsCHSCalander> chsCalanders;
+        ObservableCollection<clsCHSCalander> chsCalanders = new ObservableCollection<clsCHSCalander>();
         public ObservableCollection<clsCHSCalander> CHSCalanders
         {
             get { return chsCalanders; }

@@ -13,6 +13,8 @@ namespace TormeNia.ViewModels
             set { SetProperty(ref chsPaymentItems, value); }
         }
 
+        public List<clsCHSPayments> Cart { get; } = new List<clsCHSPayments>();
+
         public CHSPaymentItemsActiveViewModel()
         {
             Load(async () => CHSPaymentItems = await new CHSPaymentItemsService().GetCHSPaymentItemsActiveAsync());

@@ -14,24 +14,27 @@ namespace TormeNia.Views
             InitializeComponent();
         }
 
-        private void tbAdd_Clicked(object sender, EventArgs e)
+        private async void tbAdd_Clicked(object sender, EventArgs e)
         {
+            clsCHSCalander c = new clsCHSCalander();
+            ((CHSCalanderViewModel)BindingContext).CHSCalanders.Add(c);
+            await Navigation.PushAsync(new EditCHSCalanderView(c));
         }
 
-        private void tbLogin_Clicked(object sender, EventArgs e)
+        private async void tbLogin_Clicked(object sender, EventArgs e)
         {
+            await Navigation.PushAsync(new LoginView());
         }
 
         async void mnuEdit_Clicked(object sender, EventArgs e)
         {
-            // The row comes from the list's selection, not the menu's CommandParameter; without a
-            // selected clsCHSCalander nothing is opened.
-            TormeNia.Models.clsCHSCalander c = lstvwCHSCalanders.SelectedItem as TormeNia.Models.clsCHSCalander;
+            // The row comes from the menu item's CommandParameter.
+            TormeNia.Models.clsCHSCalander c = ((MenuItem)sender).CommandParameter as TormeNia.Models.clsCHSCalander;
             if (c != null)
             {
                 await Navigation.PushAsync(new EditCHSCalanderView(c));
             }
-            // Cleared once the push completes, so the next menu action needs a fresh selection.
+            // Cleared once the push completes.
             lstvwCHSCalanders.SelectedItem = null;
 
         }
@@ -39,7 +42,7 @@ namespace TormeNia.Views
         async void mnuDelete_ClickedAsync(object sender, EventArgs e)
         {
             string song = lstvwCHSCalanders.SelectedItem?.ToString();
-            TormeNia.Models.clsCHSCalander c = lstvwCHSCalanders.SelectedItem as TormeNia.Models.clsCHSCalander;
+            TormeNia.Models.clsCHSCalander c = ((MenuItem)sender).CommandParameter as TormeNia.Models.clsCHSCalander;
             if (c == null)
             {
                 return;
@@ -47,6 +50,7 @@ namespace TormeNia.Views
             // DisplayAlert returns true only when "Yes" is pressed.
             if (await DisplayAlert("Deleting...", $"Are you sure you want to delete '{c.calSubject}'?", "Yes", "No"))
             {
+                ((CHSCalanderViewModel)BindingContext).CHSCalanders.Remove(c);
                 await DisplayAlert("Completed", "Record Deleted", "OK");
             }
         }

@@ -25,9 +25,8 @@ namespace TormeNia.Views
         {
 
 
-            // Reads the list's current selection rather than the menu item's CommandParameter;
-            // when nothing is selected, the handler does nothing.
-            clsCHSInformation oSelectedItemTemp = lstvwclsCHSInformationContacts.SelectedItem as clsCHSInformation;
+            // The row comes from the menu item's CommandParameter.
+            clsCHSInformation oSelectedItemTemp = ((MenuItem)sender).CommandParameter as clsCHSInformation;
             if (oSelectedItemTemp != null)
             {
                 // A blank or whitespace-only address opens no composer.

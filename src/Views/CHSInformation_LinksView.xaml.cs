@@ -17,9 +17,8 @@ namespace TormeNia.Views
 		async void mnuGo_Clicked(System.Object sender, System.EventArgs e)
 		{
 
-			// Reads the list's selection, not the menu item's CommandParameter; with nothing
-			// selected, no link opens.
-			Models.clsCHSInformation l = this.lstvwclsCHSInformation.SelectedItem as Models.clsCHSInformation;
+			// The row comes from the menu item's CommandParameter.
+			Models.clsCHSInformation l = ((MenuItem)sender).CommandParameter as Models.clsCHSInformation;
 
 			if (l != null)
 			{

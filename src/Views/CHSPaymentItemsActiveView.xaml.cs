@@ -2,6 +2,8 @@ using System;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using TormeNia.Classess;
+using TormeNia.Models;
 using TormeNia.ViewModels;
 
 namespace TormeNia.Views
@@ -19,7 +21,17 @@ namespace TormeNia.Views
 		/// </summary>
 		private void mnuAddToCart_Clicked(object sender, EventArgs e)
 		{
-
+			clsCHSPaymentItems item = (clsCHSPaymentItems)((MenuItem)sender).CommandParameter;
+			// The signed-in user's id, as LoginViewModel keeps it; 0 when nobody has signed in.
+			Application.Current.Properties.TryGetValue("CHSUsers", out object user);
+			((CHSPaymentItemsActiveViewModel)BindingContext).Cart.Add(new clsCHSPayments
+			{
+				CHSPaymentItems = item.CHSPaymentItems,
+				CHSUsers = Misc.ToInt(user),
+				pyInCart = true,
+				pyQuantity = 1,
+				pyAmount = item.piAmount
+			});
 		}
 	}
 }

@@ -16,10 +16,12 @@ INSERT INTO CHSInformation (CHSInformation, CHSCategories, LastUpdateDate, infTy
     (4, NULL, '2026-11-01T09:00:00', 'C', 'Pat Director', '2030-01-01T00:00:00', 'director@example.org', 'Band Director'),
     (5, NULL, '2026-11-01T09:00:00', 'C', 'Sam Treasurer', '2030-01-01T00:00:00', 'treasurer@example.org', 'Booster Treasurer');
 
+INSERT INTO CHSPaymentItems (CHSPaymentItems, LastUpdateDate, Active, piBandYear, piName, piDescription, piImageLocation, piExpirationDate, piFixedAmount, piAmount, piQuestion01, piQuestion01Required, piQuestion01OptionList) VALUES
+    (3, '2026-11-01T09:00:00', 1, '2026-2027', 'Band T-Shirt', 'Section shirt', '', '2030-05-01T00:00:00', 1, 15.0, 'Shirt size', 1, 'Small,Medium,Large');
+
 INSERT INTO CHSPaymentItems (CHSPaymentItems, LastUpdateDate, Active, piBandYear, piName, piDescription, piImageLocation, piExpirationDate, piFixedAmount, piAmount) VALUES
     (1, '2026-11-01T09:00:00', 1, '2027-2028', 'Spring Trip Deposit', 'First trip payment', '', '2031-03-01T00:00:00', 1, 150.0),
     (2, '2026-11-01T09:00:00', 1, '2026-2027', 'Band Fees', 'Yearly band fee', '', '2030-09-15T00:00:00', 1, 75.0),
-    (3, '2026-11-01T09:00:00', 1, '2026-2027', 'Band T-Shirt', 'Section shirt', '', '2030-05-01T00:00:00', 1, 15.0),
     (4, '2026-11-01T09:00:00', 1, '2026-2027', 'Fall Fundraiser', 'Expired', '', '2020-10-01T00:00:00', 0, 20.0),
     (5, '2026-11-01T09:00:00', 0, '2026-2027', 'Old Uniform Fee', 'Inactive', '', '2031-01-01T00:00:00', 1, 40.0);
 
