@@ -29,7 +29,7 @@ namespace TormeNia.Views
         async void mnuEdit_Clicked(object sender, EventArgs e)
         {
             // The row comes from the menu item's CommandParameter.
-            TormeNia.Models.clsCHSCalander c = ((MenuItem)sender).CommandParameter as TormeNia.Models.clsCHSCalander;
+            clsCHSCalander c = ((MenuItem)sender).CommandParameter as clsCHSCalander;
             if (c != null)
             {
                 await Navigation.PushAsync(new EditCHSCalanderView(c));
@@ -41,8 +41,7 @@ namespace TormeNia.Views
 
         async void mnuDelete_ClickedAsync(object sender, EventArgs e)
         {
-            string song = lstvwCHSCalanders.SelectedItem?.ToString();
-            TormeNia.Models.clsCHSCalander c = ((MenuItem)sender).CommandParameter as TormeNia.Models.clsCHSCalander;
+            clsCHSCalander c = ((MenuItem)sender).CommandParameter as clsCHSCalander;
             if (c == null)
             {
                 return;
