@@ -10,11 +10,11 @@ namespace TormeNia.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EditCHSCalanderView : ContentPage
     {
-        public EditCHSCalanderView(clsCHSCalander chsCalender)
+        public EditCHSCalanderView(clsCHSCalander chsCalander)
         {
             InitializeComponent();
 
-            BindingContext = new EditCHSCalanderViewModel(chsCalender);
+            BindingContext = new EditCHSCalanderViewModel(chsCalander);
         }
 
         private async void btnFacebookLink_Clicked(object sender, EventArgs e)
