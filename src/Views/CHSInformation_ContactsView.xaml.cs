@@ -26,11 +26,11 @@ namespace TormeNia.Views
 
 
             // The row comes from the menu item's CommandParameter.
-            clsCHSInformation oSelectedItemTemp = ((MenuItem)sender).CommandParameter as clsCHSInformation;
-            if (oSelectedItemTemp != null)
+            clsCHSInformation contact = ((MenuItem)sender).CommandParameter as clsCHSInformation;
+            if (contact != null)
             {
                 // A blank or whitespace-only address opens no composer.
-                if (oSelectedItemTemp.infLink.Trim() != "")
+                if (contact.infLink.Trim() != "")
                 {
                     // Line breaks are stripped so the address is a single line; the subject is
                     // fixed and the body empty.
@@ -38,7 +38,7 @@ namespace TormeNia.Views
                     {
                         Subject = "TormeNia",
                         Body = "",
-                        To = new List<string> { oSelectedItemTemp.infLink.Replace("\n", "").Replace("\r", "").Trim() }
+                        To = new List<string> { contact.infLink.Replace("\n", "").Replace("\r", "").Trim() }
                     };
                     await Email.ComposeAsync(message);
                 }
