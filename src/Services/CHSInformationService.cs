@@ -18,7 +18,7 @@ namespace TormeNia.Services
 
             var jsonData = await httpClient.GetStringAsync("http://service.boosterapp.example/api/getdatatable?sqlText=" + apiCall + "&tableName=CHSInformation");
 
-            DataTable dt = (DataTable)JsonConvert.DeserializeObject(jsonData, (typeof(DataTable)));
+            DataTable dt = JsonConvert.DeserializeObject<DataTable>(jsonData);
 
             List<clsCHSInformation> InformationList = new List<clsCHSInformation>();
 
@@ -38,7 +38,7 @@ namespace TormeNia.Services
 
             var jsonData = await httpClient.GetStringAsync("http://service.boosterapp.example/api/getdatatable?sqlText=" + apiCall + "&tableName=CHSInformation");
 
-            DataTable dt = (DataTable)JsonConvert.DeserializeObject(jsonData, (typeof(DataTable)));
+            DataTable dt = JsonConvert.DeserializeObject<DataTable>(jsonData);
 
             List<clsCHSInformation> ContactList = new List<clsCHSInformation>();
 

@@ -23,7 +23,7 @@ namespace TormeNia.Services
 
             var jsonData = await httpClient.GetStringAsync("http://service.boosterapp.example/api/getdatatable?sqlText=" + apiCall + "&tableName=CHSPaymentItems");
 
-            DataTable dt = (DataTable)JsonConvert.DeserializeObject(jsonData, (typeof(DataTable)));
+            DataTable dt = JsonConvert.DeserializeObject<DataTable>(jsonData);
 
             List<clsCHSPaymentItems> PaymentItemsList = new List<clsCHSPaymentItems>();
 

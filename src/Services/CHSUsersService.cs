@@ -32,7 +32,7 @@ namespace TormeNia.Services
 
             var jsonData = await httpClient.GetStringAsync(theURL);
 
-            DataTable dt = (DataTable)JsonConvert.DeserializeObject(jsonData, (typeof(DataTable)));
+            DataTable dt = JsonConvert.DeserializeObject<DataTable>(jsonData);
 
             List<clsCHSUsers> UsersList = new List<clsCHSUsers>();
 
