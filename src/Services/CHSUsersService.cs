@@ -28,7 +28,7 @@ namespace TormeNia.Services
             
             apiCall += " ORDER BY [usrLastName], [usrFirstName]";
 
-            string theURL = "http://service.boosterapp.example/api/getdatatable?sqlText=" + apiCall + "&tableName=CHSUsers";
+            string theURL = "http://service.boosterapp.example/api/getdatatable?sqlText=" + System.Uri.EscapeDataString(apiCall) + "&tableName=CHSUsers";
 
             var jsonData = await httpClient.GetStringAsync(theURL);
 
