@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using TormeNia.Models;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -17,7 +18,7 @@ namespace TormeNia.Services
             var httpClient = new HttpClient(new HttpClientHandler());
 
             string apiCall = "SELECT *, '' AS ImageLocation, '' AS ImageThumbLocation FROM CHSPaymentItems ";
-            apiCall += string.Format(" WHERE piExpirationDate >= '{0}'", DateTime.Now.AddDays(-1).ToString("MM/dd/yyyy"));
+            apiCall += string.Format(" WHERE piExpirationDate >= '{0}'", DateTime.Now.AddDays(-1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
             apiCall += " AND Active = 1";
             apiCall += " ORDER BY piBandYear, piExpirationDate";
 
