@@ -12,7 +12,7 @@ namespace TormeNia.Services
     {
         public async Task<List<clsCHSCalander>> GetCHSCalanderAsync()
         {
-            var httpClient = new HttpClient(new HttpClientHandler());
+            using var httpClient = new HttpClient(new HttpClientHandler());
 
             var jsonData = await httpClient.GetStringAsync("http://service.boosterapp.example/api/CHSCalanders");
 

@@ -14,7 +14,7 @@ namespace TormeNia.Services
         {
             string apiCall = "SELECT * FROM vwCHSInformation WHERE infType='L'";
 
-            var httpClient = new HttpClient(new HttpClientHandler());
+            using var httpClient = new HttpClient(new HttpClientHandler());
 
             var jsonData = await httpClient.GetStringAsync("http://service.boosterapp.example/api/getdatatable?sqlText=" + apiCall + "&tableName=CHSInformation");
 
@@ -34,7 +34,7 @@ namespace TormeNia.Services
         {
             string apiCall = "SELECT * FROM vwCHSInformation WHERE infType='C'";
 
-            var httpClient = new HttpClient(new HttpClientHandler());
+            using var httpClient = new HttpClient(new HttpClientHandler());
 
             var jsonData = await httpClient.GetStringAsync("http://service.boosterapp.example/api/getdatatable?sqlText=" + apiCall + "&tableName=CHSInformation");
 

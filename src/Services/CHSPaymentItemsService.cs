@@ -15,7 +15,7 @@ namespace TormeNia.Services
     {
         public async Task<List<clsCHSPaymentItems>> GetCHSPaymentItemsActiveAsync()
         {
-            var httpClient = new HttpClient(new HttpClientHandler());
+            using var httpClient = new HttpClient(new HttpClientHandler());
 
             string apiCall = "SELECT *, '' AS ImageLocation, '' AS ImageThumbLocation FROM CHSPaymentItems ";
             apiCall += string.Format(" WHERE piExpirationDate >= '{0}'", DateTime.Now.AddDays(-1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));

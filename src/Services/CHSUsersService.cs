@@ -18,7 +18,7 @@ namespace TormeNia.Services
 
         public async Task<List<clsCHSUsers>> GetCHSUsersLoginAsync(string eMailAddress, string password)
         {
-            var httpClient = new HttpClient(new HttpClientHandler());
+            using var httpClient = new HttpClient(new HttpClientHandler());
 
             string apiCall = "SELECT * FROM CHSUsers ";
             if (eMailAddress.Trim() != "")
